@@ -295,9 +295,9 @@ namespace passwordOrbit.Views
         private void checkBoxOptions_CheckedChanged(object sender, EventArgs e)
         {
             if (! checkBoxOptions.Checked)
-                Size = new Size(600, 191);
+                Size = new Size(Width, 191);
             else
-                Size = new Size(600, 490);
+                Size = new Size(Width, 490);
 
             config.ShowPasswordOptions = checkBoxOptions.Checked; 
         }
