@@ -31,7 +31,8 @@ namespace passwordOrbit.ViewModels
         }
 
         /// <summary>
-        /// Throws when the text was not encrypted with this key.
+        /// A wrong key fails the padding check and throws; the rare text that passes it fails the
+        /// database's version check instead.
         /// </summary>
         public string Decrypt(string cipherText, byte[] key)
         {
