@@ -164,14 +164,13 @@ namespace passwordOrbit.Controllers
                 if (regKey != null)
                 {
                     key = regKey.GetValue(null) as String;
+                    regKey.Close();
                     key = key.ToLower().Replace("\"", "");
 
                     if (!key.EndsWith("exe"))
                     {
                         key = key.Substring(0, key.LastIndexOf(".exe") + 4);
                     }
-
-                    regKey.Close();
                 }
 
                 return key;
@@ -311,6 +310,8 @@ namespace passwordOrbit.Controllers
                         return true;
                     }
                 }
+                else
+                    throw new InvalidOperationException("No browser is registered for http links");
 
             }
             catch
@@ -335,8 +336,6 @@ namespace passwordOrbit.Controllers
                     }
                 }
             }
-
-            return false;
         }
 
         public bool ToTXT(string path)
@@ -684,10 +683,16 @@ namespace passwordOrbit.Controllers
 
         public bool CreateDatabase(string password, string keyPath, string savePath)
         {
+            try
+            {
+                DatabaseOperations databaseOperations = new DatabaseOperations(password, fileOperations.Read(keyPath));
 
-            DatabaseOperations databaseOperations = new DatabaseOperations(password, fileOperations.Read(keyPath));
-
-            fileOperations.Save(databaseOperations.ToEncryptedString(), savePath);
+                fileOperations.Save(databaseOperations.ToEncryptedString(), savePath);
+            }
+            catch
+            {
+                return false;
+            }
 
             return true;
         }

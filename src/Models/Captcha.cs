@@ -101,6 +101,8 @@ HatchStyle.ZigZag
             GenerateNoise(g,10,20);
 
             g.DrawRectangle(new Pen(Color.Black), rect);
+            brush.Dispose();
+            g.Dispose();
 
             return bitmap;
         }
@@ -159,7 +161,7 @@ HatchStyle.ZigZag
             
             for (int i = 0; i < SizeX; i += randomizer.GetRandomInt(1,20))
                 g.DrawLine(new Pen(RandomColor(150, 200)), new PointF(i, 0), new PointF(i, SizeY));
-            for (int i = 0; i < SizeX; i += randomizer.GetRandomInt(1, 20))
+            for (int i = 0; i < SizeY; i += randomizer.GetRandomInt(1, 20))
                 g.DrawLine(new Pen(RandomColor(150, 200)), new PointF(0, i), new PointF(SizeX, i));
         }
         private void DrawRandomLines(Graphics g)
@@ -186,8 +188,8 @@ HatchStyle.ZigZag
         private Point[] GetRandomPoints()
         {
             Point[] points = { new Point(randomizer.GetRandomInt(1, SizeX),
-                                         randomizer.GetRandomInt(1, SizeX)),
-                                         new Point(randomizer.GetRandomInt(1, SizeY),
+                                         randomizer.GetRandomInt(1, SizeY)),
+                                         new Point(randomizer.GetRandomInt(1, SizeX),
                                          randomizer.GetRandomInt(1, SizeY))};
             return points;
         }

@@ -101,8 +101,8 @@ namespace passwordOrbit.Models
           
             foreach(char c in line)
             {
-                if (c == '║' || c == '╔' || c == '═' || c=='╗' ||
-                    c == '╚' || c=='╝' || c==' ')
+                if (!(c == '║' || c == '╔' || c == '═' || c=='╗' ||
+                    c == '╚' || c=='╝' || c==' '))
                     StringBuilder.Append(c);
             }
             return StringBuilder.ToString();

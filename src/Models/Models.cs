@@ -58,7 +58,7 @@ namespace passwordOrbit.Models
             if (totalScore < minimumToFail)
                 return 0;
             else if (totalScore < 0)
-                return ((1 / Math.Abs(totalScore)) * minusScoreWillCountAsMax);
+                return (int)((1.0 / Math.Abs(totalScore)) * minusScoreWillCountAsMax);
             else
                 return totalScore + minusScoreWillCountAsMax;
         }

@@ -10,7 +10,7 @@ namespace passwordOrbit.Models
         private string UpperCaseCharacters = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
         private string LowerCaseCharacters = "abcdefghijklmnopqrstuvwxyz";
         private string NumericCharacters = "1234567890";
-        private string SpecialCharacters = ",.;:`^'?!/@#$%^&()=+*-_{}[]<>|~";
+        private string SpecialCharacters = ",.;:`^'?!/@#$%&()=+*-_{}[]<>|~";
 
         private bool RepeatCharacters = false;
         private Randomizer randomizer = new Randomizer();

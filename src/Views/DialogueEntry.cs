@@ -243,6 +243,7 @@ namespace passwordOrbit.Views
             // Check result of generator form
             if (generatorForm.ShowDialog() == DialogResult.OK)
                 textBoxPass.Text = generatorForm.textBoxPass.Text;
+            generatorForm.Dispose();
         }
         #endregion
 

@@ -59,7 +59,6 @@ namespace passwordOrbit.Views
             loginController.NewCaptcha(6, 150, 50, out image, out captchaCode);
             pictureBoxCaptcha.Image = image;
             textBoxCaptcha.Clear();
-            textBoxCaptcha.Text = captchaCode;
         }
 
         private void DeleteComboboxItem(ComboBox comboBox)

@@ -80,8 +80,10 @@ namespace passwordOrbit.Views
                         // The password group is locked once the key is created, so this text is
                         // the one the key was built from.
                         if (newUserController.CreateDatabase(textBoxPass.Text, KeyPath, DatabasePath))
+                        {
                             MessageBox.Show("Your database has been created succesfully.", "Succes", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        DialogResult = DialogResult.OK;
+                            DialogResult = DialogResult.OK;
+                        }
                     }
                 }
             }
@@ -107,6 +109,7 @@ namespace passwordOrbit.Views
                 textBoxPass.Text = formPasswordGenerator.textBoxPass.Text;
                 isPassFromGenerator = true;
             }
+            formPasswordGenerator.Dispose();
         }
 
         private void buttonGenerateKey_Click(object sender, EventArgs e)
@@ -125,10 +128,12 @@ namespace passwordOrbit.Views
             saveFileDialog.Filter = "Key files (.key)|*.key|Text files (.txt)|*.txt|All Files (*.*)|*.*";
             saveFileDialog.FilterIndex = 1;
 
-            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            bool isKeyPathChosen = saveFileDialog.ShowDialog() == DialogResult.OK;
+            if (isKeyPathChosen)
                 KeyPath = saveFileDialog.FileName;
+            saveFileDialog.Dispose();
 
-            if (newUserController.CreateKey(textBoxPass.Text, saveFileDialog.FileName))
+            if (isKeyPathChosen && newUserController.CreateKey(textBoxPass.Text, KeyPath))
             {
                 // The database button starts disabled in the designer and is enabled only here,
                 // after a key file exists.

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using passwordOrbit.Controllers;
@@ -78,11 +79,14 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void AvoidingRepetitionsNeedsEnoughDistinctCharacters()
+        public async Task AvoidingRepetitionsNeedsEnoughDistinctCharacters()
         {
             var passwordGeneration = new PasswordGeneration();
 
             Assert.Throws<ArgumentException>(() => passwordGeneration.GeneratePassword(11, 0, 0, 0, false));
+            var allSpecials = Task.Run(() => passwordGeneration.GeneratePassword(0, 31, 0, 0, false));
+            Assert.Same(allSpecials, await Task.WhenAny(allSpecials, Task.Delay(10000)));
+            await Assert.ThrowsAsync<ArgumentException>(() => allSpecials);
             Assert.Equal(11, passwordGeneration.GeneratePassword(11, 0, 0, 0, true).Count(char.IsDigit));
             Assert.Null(passwordGeneration.GeneratePassword(0, 0, 0, 0, false));
         }

@@ -56,6 +56,9 @@ namespace Security.Tests
                 using (var form = new FormLogin())
                 {
                     form.Show();
+                    var captchaBox = TestFolder.Find<TextBox>(form, "textBoxCaptcha");
+                    Assert.Equal("", captchaBox.Text);
+                    captchaBox.Text = (string)typeof(FormLogin).GetField("captchaCode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                     form.textBoxPass.Text = TestFolder.Password;
                     form.comboBoxKey.Text = "mine.key";
                     form.comboBoxDatabase.Text = "mine.db";

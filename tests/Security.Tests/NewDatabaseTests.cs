@@ -20,6 +20,7 @@ namespace Security.Tests
                 var managerController = new ManagerController(TestFolder.Password, "mine.key", "mine.db");
                 Assert.True(managerController.Load());
                 Assert.Null(managerController.GetEntries());
+                Assert.False(new NewUserController().CreateDatabase(TestFolder.Password, "missing.key", "other.db"));
             }
         }
 
@@ -50,6 +51,7 @@ namespace Security.Tests
             Assert.Equal(key, keyFileOperations.Create(TestFolder.Password, true));
             Assert.True(keyFileOperations.DoesPassMatchesKey(TestFolder.Password, key));
             Assert.False(keyFileOperations.DoesPassMatchesKey("Correct#Horse8", key));
+            Assert.Equal("▐▒░█", keyFileOperations.ClearLineFromBorders("║ ▐▒░█ ║"));
         }
     }
 }
