@@ -54,7 +54,7 @@ namespace passwordOrbit.Views
             this.buttonPasswordVisibility = new System.Windows.Forms.Button();
             this.progressBarPassStrength = new System.Windows.Forms.ProgressBar();
             this.labelPassStrength = new System.Windows.Forms.Label();
-            this.textBoxGenerate = new System.Windows.Forms.Button();
+            this.buttonGenerate = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonOk = new System.Windows.Forms.Button();
             this.checkBoxOptions = new System.Windows.Forms.CheckBox();
@@ -270,7 +270,7 @@ namespace passwordOrbit.Views
             this.groupBox2.Controls.Add(this.buttonPasswordVisibility);
             this.groupBox2.Controls.Add(this.progressBarPassStrength);
             this.groupBox2.Controls.Add(this.labelPassStrength);
-            this.groupBox2.Controls.Add(this.textBoxGenerate);
+            this.groupBox2.Controls.Add(this.buttonGenerate);
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Location = new System.Drawing.Point(17, 23);
             this.groupBox2.Name = "groupBox2";
@@ -321,15 +321,15 @@ namespace passwordOrbit.Views
             this.labelPassStrength.TabIndex = 7;
             this.labelPassStrength.Text = "Password Strength :";
             // 
-            // textBoxGenerate
+            // buttonGenerate
             // 
-            this.textBoxGenerate.Location = new System.Drawing.Point(480, 15);
-            this.textBoxGenerate.Name = "textBoxGenerate";
-            this.textBoxGenerate.Size = new System.Drawing.Size(69, 61);
-            this.textBoxGenerate.TabIndex = 3;
-            this.textBoxGenerate.Text = "Generate";
-            this.textBoxGenerate.UseVisualStyleBackColor = true;
-            this.textBoxGenerate.Click += new System.EventHandler(this.textBoxGenerate_Click);
+            this.buttonGenerate.Location = new System.Drawing.Point(480, 15);
+            this.buttonGenerate.Name = "buttonGenerate";
+            this.buttonGenerate.Size = new System.Drawing.Size(69, 61);
+            this.buttonGenerate.TabIndex = 3;
+            this.buttonGenerate.Text = "Generate";
+            this.buttonGenerate.UseVisualStyleBackColor = true;
+            this.buttonGenerate.Click += new System.EventHandler(this.buttonGenerate_Click);
             // 
             // buttonCancel
             // 
@@ -413,7 +413,7 @@ namespace passwordOrbit.Views
         private System.Windows.Forms.CheckBox checkBoxRepetitions;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Button textBoxGenerate;
+        private System.Windows.Forms.Button buttonGenerate;
         private System.Windows.Forms.ProgressBar progressBarPassStrength;
         private System.Windows.Forms.Label labelPassStrength;
         private System.Windows.Forms.Button buttonRandomSliders;

@@ -17,14 +17,10 @@ namespace passwordOrbit.Views
         Color colorDefaultLabelText = SystemColors.ControlText;
         Color colorDefaultSliderBack = SystemColors.Control;
         
-        #region ShowForm.designer
-
         public FormPasswordGenerator()
         {
             InitializeComponent();
         }
-
-        #endregion
 
         #region Functions
 
@@ -78,7 +74,7 @@ namespace passwordOrbit.Views
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void textBoxGenerate_Click(object sender, EventArgs e)
+        private void buttonGenerate_Click(object sender, EventArgs e)
         {
             GeneratePass();
         }
@@ -92,65 +88,65 @@ namespace passwordOrbit.Views
         private void BalanceSliders(object mainTrackBar)
         {
             int mainTrackBarValue = 0;
-            int trackBarLowersValue = 0;
-            int trackBarNumbersValue = 0;
-            int trackBarSpecialsValue = 0;
+            int slider2Value = 0;
+            int slider3Value = 0;
+            int slider4Value = 0;
 
             if (mainTrackBar == trackBarUppers)
             {
                 mainTrackBarValue = trackBarUppers.Value;
-                trackBarLowersValue = trackBarLowers.Value;
-                trackBarNumbersValue = trackBarNumbers.Value;
-                trackBarSpecialsValue = trackBarSpecials.Value;
+                slider2Value = trackBarLowers.Value;
+                slider3Value = trackBarNumbers.Value;
+                slider4Value = trackBarSpecials.Value;
             }
             else if (mainTrackBar == trackBarLowers)
             {
                 mainTrackBarValue = trackBarLowers.Value;
-                trackBarLowersValue = trackBarUppers.Value;
-                trackBarNumbersValue = trackBarNumbers.Value;
-                trackBarSpecialsValue = trackBarSpecials.Value;
+                slider2Value = trackBarUppers.Value;
+                slider3Value = trackBarNumbers.Value;
+                slider4Value = trackBarSpecials.Value;
             }
             else if (mainTrackBar == trackBarNumbers)
             {
                 mainTrackBarValue = trackBarNumbers.Value;
-                trackBarLowersValue = trackBarLowers.Value;
-                trackBarNumbersValue = trackBarUppers.Value;
-                trackBarSpecialsValue = trackBarSpecials.Value;
+                slider2Value = trackBarLowers.Value;
+                slider3Value = trackBarUppers.Value;
+                slider4Value = trackBarSpecials.Value;
             }
             else if (mainTrackBar == trackBarSpecials)
             {
                 mainTrackBarValue = trackBarSpecials.Value;
-                trackBarLowersValue = trackBarLowers.Value;
-                trackBarNumbersValue = trackBarNumbers.Value;
-                trackBarSpecialsValue = trackBarUppers.Value;
+                slider2Value = trackBarLowers.Value;
+                slider3Value = trackBarNumbers.Value;
+                slider4Value = trackBarUppers.Value;
             }
 
-            passwordController.GetSliderValues(ref mainTrackBarValue, ref trackBarLowersValue, ref trackBarNumbersValue, ref  trackBarSpecialsValue);
+            passwordController.GetSliderValues(ref mainTrackBarValue, ref slider2Value, ref slider3Value, ref slider4Value);
 
             //Set sliders to new values
             if (mainTrackBar == trackBarUppers)
             {
-                trackBarLowers.Value = trackBarLowersValue;
-                trackBarNumbers.Value = trackBarNumbersValue;
-                trackBarSpecials.Value = trackBarSpecialsValue;
+                trackBarLowers.Value = slider2Value;
+                trackBarNumbers.Value = slider3Value;
+                trackBarSpecials.Value = slider4Value;
             }
             else if (mainTrackBar == trackBarLowers)
             {
-                trackBarUppers.Value = trackBarLowersValue;
-                trackBarNumbers.Value = trackBarNumbersValue;
-                trackBarSpecials.Value = trackBarSpecialsValue;
+                trackBarUppers.Value = slider2Value;
+                trackBarNumbers.Value = slider3Value;
+                trackBarSpecials.Value = slider4Value;
             }
             else if (mainTrackBar == trackBarNumbers)
             {
-                trackBarLowers.Value = trackBarLowersValue;
-                trackBarUppers.Value = trackBarNumbersValue;
-                trackBarSpecials.Value = trackBarSpecialsValue;
+                trackBarLowers.Value = slider2Value;
+                trackBarUppers.Value = slider3Value;
+                trackBarSpecials.Value = slider4Value;
             }
             else if (mainTrackBar == trackBarSpecials)
             {
-                trackBarLowers.Value = trackBarLowersValue;
-                trackBarNumbers.Value = trackBarNumbersValue;
-                trackBarUppers.Value = trackBarSpecialsValue;
+                trackBarLowers.Value = slider2Value;
+                trackBarNumbers.Value = slider3Value;
+                trackBarUppers.Value = slider4Value;
             }
         }
 

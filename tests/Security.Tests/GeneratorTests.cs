@@ -30,7 +30,7 @@ namespace Security.Tests
                 Assert.Equal("true", XDocument.Load("config.xml").Root.Element("settings").Element("showOptions").Value);
 
                 TestFolder.Find<NumericUpDown>(form, "numericUpDownPassLength").Value = 20;
-                TestFolder.Find<Button>(form, "textBoxGenerate").PerformClick();
+                TestFolder.Find<Button>(form, "buttonGenerate").PerformClick();
                 Assert.Equal(20, form.textBoxPass.Text.Length);
             }
         }
