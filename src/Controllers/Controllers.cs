@@ -99,24 +99,24 @@ namespace passwordOrbit.Controllers
             captchaImage = captcha.Image;
         }
 
-        public bool IrrevelantCaptcha(string input, string code)
+        public bool IrrelevantCaptcha(string input, string code)
         {
-            int allowedWrongChars = ((code.Length / 2) + 1);
+            int maxIrrelevantMatches = ((code.Length / 2) + 1);
 
-            int wronglyGuessed = 0;
+            int matchingChars = 0;
 
-            foreach (var user in input)
+            foreach (var inputChar in input)
             {
-                foreach (var site in code)
+                foreach (var codeChar in code)
                 {
-                    if (user == site)
+                    if (inputChar == codeChar)
                     {
-                        wronglyGuessed++;
+                        matchingChars++;
                     }
                 }
             }
 
-            if (wronglyGuessed <= allowedWrongChars && input.Length == code.Length)
+            if (matchingChars <= maxIrrelevantMatches && input.Length == code.Length)
                 return true;
             else
                 return false;
@@ -149,11 +149,10 @@ namespace passwordOrbit.Controllers
         {
             try
             {
-                String key = String.Empty;
-                RegistryKey regKey = null;
+                String browserPath = String.Empty;
 
                 // We want just the plain Url Association so we can launch with params
-                regKey = Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\command", false);
+                RegistryKey regKey = Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\command", false);
 
                 // If that's not found then grab the Url Association used for the current user
                 if (regKey == null)
@@ -163,17 +162,17 @@ namespace passwordOrbit.Controllers
 
                 if (regKey != null)
                 {
-                    key = regKey.GetValue(null) as String;
+                    browserPath = regKey.GetValue(null) as String;
                     regKey.Close();
-                    key = key.ToLower().Replace("\"", "");
+                    browserPath = browserPath.ToLower().Replace("\"", "");
 
-                    if (!key.EndsWith("exe"))
+                    if (!browserPath.EndsWith("exe"))
                     {
-                        key = key.Substring(0, key.LastIndexOf(".exe") + 4);
+                        browserPath = browserPath.Substring(0, browserPath.LastIndexOf(".exe") + 4);
                     }
                 }
 
-                return key;
+                return browserPath;
             }
             catch
             {
@@ -288,25 +287,24 @@ namespace passwordOrbit.Controllers
         {
             try
             {
-                String key = GetStandardBrowserPath();
+                String browserPath = GetStandardBrowserPath();
 
-                if (!String.IsNullOrEmpty(key))
+                if (!String.IsNullOrEmpty(browserPath))
                 {
                     try
                     {
-                        Uri urlThing = new Uri(url);
-                        Process nyBrowser = new Process();
+                        Uri uri = new Uri(url);
+                        Process browser = new Process();
 
-                        nyBrowser.StartInfo.FileName = GetStandardBrowserPath();
-                        nyBrowser.StartInfo.Arguments = urlThing.ToString();
-                        nyBrowser.Start();
+                        browser.StartInfo.FileName = browserPath;
+                        browser.StartInfo.Arguments = uri.ToString();
+                        browser.Start();
 
                         return true;
                     }
                     catch
                     {
-                        Process.Start
-                       (key, url);
+                        Process.Start(browserPath, url);
                         return true;
                     }
                 }
@@ -327,7 +325,6 @@ namespace passwordOrbit.Controllers
                     {
                         ProcessStartInfo browser = new ProcessStartInfo("IExplore.exe", url);
                         Process.Start(browser);
-                        browser = null;
                         return true;
                     }
                     catch
@@ -366,38 +363,28 @@ namespace passwordOrbit.Controllers
 
         public string GetTitle(object entry)
         {
-            Entry entryObject = (Entry)entry;
-
-            return entryObject.Title;
+            return ((Entry)entry).Title;
         }
 
         public string GetURL(object entry)
         {
-            Entry entryObject = (Entry)entry;
-
-            return entryObject.URL;
+            return ((Entry)entry).URL;
         }
 
         public string GetUsername(object entry)
         {
-            Entry entryObject = (Entry)entry;
-
-            return entryObject.UserName;
+            return ((Entry)entry).UserName;
         }
 
 
         public string GetPassword(object entry)
         {
-            Entry entryObject = (Entry)entry;
-
-            return entryObject.Password;
+            return ((Entry)entry).Password;
         }
 
         public string GetNotes(object entry)
         {
-            Entry entryObject = (Entry)entry;
-
-            return entryObject.Notes;
+            return ((Entry)entry).Notes;
         }
     }
 

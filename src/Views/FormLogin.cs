@@ -134,7 +134,7 @@ namespace passwordOrbit.Views
                 return;
             }
 
-            if (loginController.IrrevelantCaptcha(textBoxCaptcha.Text, captchaCode))
+            if (loginController.IrrelevantCaptcha(textBoxCaptcha.Text, captchaCode))
             {
                 MessageBox.Show("Captcha is resetted due to suspicious captcha guess", "Bad Captcha", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 NewCaptcha();

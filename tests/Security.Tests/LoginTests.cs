@@ -97,11 +97,11 @@ namespace Security.Tests
         {
             var loginController = new LoginController();
 
-            Assert.False(loginController.IrrevelantCaptcha("aB3dE5", "aB3dE5"));
-            Assert.False(loginController.IrrevelantCaptcha("aB3dEx", "aB3dE5"));
-            Assert.True(loginController.IrrevelantCaptcha("aB3xyz", "aB3dE5"));
-            Assert.True(loginController.IrrevelantCaptcha("uvwxyz", "aB3dE5"));
-            Assert.False(loginController.IrrevelantCaptcha("uvw", "aB3dE5"));
+            Assert.False(loginController.IrrelevantCaptcha("aB3dE5", "aB3dE5"));
+            Assert.False(loginController.IrrelevantCaptcha("aB3dEx", "aB3dE5"));
+            Assert.True(loginController.IrrelevantCaptcha("aB3xyz", "aB3dE5"));
+            Assert.True(loginController.IrrelevantCaptcha("uvwxyz", "aB3dE5"));
+            Assert.False(loginController.IrrelevantCaptcha("uvw", "aB3dE5"));
         }
 
         [Fact]
