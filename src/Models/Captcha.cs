@@ -86,8 +86,7 @@ HatchStyle.ZigZag
             g.SmoothingMode = SmoothingMode.AntiAlias;
             Rectangle rect = new Rectangle(0, 0, SizeX - 1, SizeY - 1);
 
-            Brush brush = null;
-            brush = new HatchBrush(hatchStyles[randomizer.GetRandomInt(0,hatchStyles.Length-1)], RandomColor(155, 255), RandomColor(155, 255));
+            Brush brush = new HatchBrush(hatchStyles[randomizer.GetRandomInt(0,hatchStyles.Length-1)], RandomColor(155, 255), RandomColor(155, 255));
 
             g.FillRectangle(brush, rect);
             AddBackgroundSquares(g);
@@ -132,8 +131,7 @@ HatchStyle.ZigZag
                     letterPositionsX[i] = runningTotal + randomizer.GetRandomInt(-5, 0);
 
                 fonts[i]= new Font(GetRandomFont(), randomizer.GetRandomInt(18, 25));
-                SizeF sizeF = new SizeF();
-                sizeF = g.MeasureString(text[i].ToString(), fonts[i]);
+                SizeF sizeF = g.MeasureString(text[i].ToString(), fonts[i]);
                 runningTotal += (int)sizeF.Width;
 
                 if (i != text.Length - 1)
@@ -169,17 +167,16 @@ HatchStyle.ZigZag
             int numberOfLines = randomizer.GetRandomInt(5, 15);
             for (int lineNumber = 0; lineNumber < numberOfLines; lineNumber++)
             {
-                var SolidBrush = new SolidBrush(RandomColor(150, 250));
-                g.DrawLines(new Pen(SolidBrush, 1), GetRandomPoints());
+                var brush = new SolidBrush(RandomColor(150, 250));
+                g.DrawLines(new Pen(brush, 1), GetRandomPoints());
             }
         }
         private void GenerateNoise(Graphics g,int frequencyMin,int frequencyMax)
         {
-            for (int i_x = 0; i_x < SizeX; i_x += randomizer.GetRandomInt(frequencyMin, frequencyMax))
-                for (int i_y = 0; i_y < SizeY; i_y += randomizer.GetRandomInt(frequencyMin, frequencyMax))
+            for (int x = 0; x < SizeX; x += randomizer.GetRandomInt(frequencyMin, frequencyMax))
+                for (int y = 0; y < SizeY; y += randomizer.GetRandomInt(frequencyMin, frequencyMax))
                 {
-                    int alpha = randomizer.GetRandomInt(0, 255);                    
-                    g.FillRectangle(new SolidBrush(RandomColor(0, 250)), i_x, i_y,
+                    g.FillRectangle(new SolidBrush(RandomColor(0, 250)), x, y,
                                                        randomizer.GetRandomInt(1, 3),
                                                        randomizer.GetRandomInt(1, 3));
                 }

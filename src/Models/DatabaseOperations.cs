@@ -19,8 +19,8 @@ namespace passwordOrbit.Models
 
         private string password;
         private string key;
-        private string seperatorInfo;
-        private string seperatorEntry;
+        private string separatorInfo;
+        private string separatorEntry;
         private byte[] dbKey;
 
         private const string saltBegin = "Sniper";
@@ -32,7 +32,7 @@ namespace passwordOrbit.Models
             this.password = password;
             this.key = key;
             dbKey = GetDBKey(true);
-            GetSeperators();
+            GetSeparators();
         }
 
         public bool Read(string input)
@@ -46,27 +46,27 @@ namespace passwordOrbit.Models
         {
             return aes.Encrypt(GetDBStringOutput(),dbKey); 
         }
-        private void GetSeperators()
+        private void GetSeparators()
         {
             int startIndex = key.Length / 2 + 10;
-            seperatorInfo = key.Substring(startIndex, 3);
-            seperatorEntry = key.Substring(startIndex - 5, 5);
+            separatorInfo = key.Substring(startIndex, 3);
+            separatorEntry = key.Substring(startIndex - 5, 5);
 
-            while (seperatorEntry.Contains(seperatorInfo))
+            while (separatorEntry.Contains(separatorInfo))
             {
-                seperatorInfo = key.Substring(startIndex, 5);
+                separatorInfo = key.Substring(startIndex, 5);
                 startIndex++;
             }
 
-            byte[] s1 = Encoding.UTF8.GetBytes(seperatorInfo);
-            byte[] s2 = Encoding.UTF8.GetBytes(seperatorEntry);
+            byte[] s1 = Encoding.UTF8.GetBytes(separatorInfo);
+            byte[] s2 = Encoding.UTF8.GetBytes(separatorEntry);
             using (var sha = new System.Security.Cryptography.SHA512Managed())
             {
-                seperatorInfo = BitConverter.ToString(sha.ComputeHash(s2));
-                seperatorEntry = BitConverter.ToString(sha.ComputeHash(s1));
+                separatorInfo = BitConverter.ToString(sha.ComputeHash(s2));
+                separatorEntry = BitConverter.ToString(sha.ComputeHash(s1));
             }
-            seperatorInfo = seperatorInfo.Replace("-", "");
-            seperatorEntry = seperatorEntry.Replace("-", "");
+            separatorInfo = separatorInfo.Replace("-", "");
+            separatorEntry = separatorEntry.Replace("-", "");
         }
 
         private string CombineLetterByLetter(string firstString, string secondString)
@@ -130,12 +130,12 @@ namespace passwordOrbit.Models
             if (EntryList.Count < 1)
                 return dbVersion;
 
-            string toOutput = dbVersion + seperatorEntry;
+            string toOutput = dbVersion + separatorEntry;
             foreach (Entry entry in EntryList)
             {
-                toOutput += entry.Title + seperatorInfo + entry.URL + seperatorInfo + entry.UserName + seperatorInfo + entry.Password + seperatorInfo + entry.Notes;
+                toOutput += entry.Title + separatorInfo + entry.URL + separatorInfo + entry.UserName + separatorInfo + entry.Password + separatorInfo + entry.Notes;
                 if (EntryList.Last() != entry)
-                    toOutput += seperatorEntry;
+                    toOutput += separatorEntry;
             }
 
             return toOutput;
@@ -144,7 +144,7 @@ namespace passwordOrbit.Models
         private void ToList(string database)
         {
             EntryList = new List<Entry>();
-            var result = database.Split(new[] { seperatorEntry }, StringSplitOptions.None);
+            var result = database.Split(new[] { separatorEntry }, StringSplitOptions.None);
             for (int i = 0; i < result.Length; i++)
             {
                 result[i]=result[i].Replace("\0", "");
@@ -159,7 +159,7 @@ namespace passwordOrbit.Models
                 if (result[i] != null)
                     if (result[i] != "")
                     {
-                        var field = result[i].Split(new[] { seperatorInfo }, StringSplitOptions.None);
+                        var field = result[i].Split(new[] { separatorInfo }, StringSplitOptions.None);
                         EntryList.Add(new Entry(field[0], field[1], field[2], field[3], field[4]));
                     }
 

@@ -21,19 +21,12 @@ namespace passwordOrbit.Models
 
         public bool Save(string output, string filePath)
         {
-            try
+            var stream = new StreamWriter(filePath);
+            using (stream)
             {
-                var stream = new StreamWriter(filePath);
-                using (stream)
-                {
-                    stream.Write(output);
-                }
+                stream.Write(output);
             }
-            catch (Exception e)
-            {
-                throw;
-            }
-            
+
             return true;
         }
     }

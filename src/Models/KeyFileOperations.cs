@@ -45,7 +45,6 @@ namespace passwordOrbit.Models
                 sha512_after = BitConverter.ToString(sha512.ComputeHash(convToBytes));
             }
 
-            int totalCharsInHashes = (md5_after.Count()) + (sha1_after.Count()) + (sha256_after.Count()) + (sha384_after.Count()) + (sha512_after.Count());
            
             string comb = "";
             while (!(
@@ -97,48 +96,48 @@ namespace passwordOrbit.Models
 
         public string ClearLineFromBorders(string line)
         {
-            var StringBuilder = new StringBuilder();
+            var builder = new StringBuilder();
           
             foreach(char c in line)
             {
                 if (!(c == '║' || c == '╔' || c == '═' || c=='╗' ||
                     c == '╚' || c=='╝' || c==' '))
-                    StringBuilder.Append(c);
+                    builder.Append(c);
             }
-            return StringBuilder.ToString();
+            return builder.ToString();
         }
         private string toAscii(string hashes,int charsForLine)
         {
             string output = "";
             char[] allchar = hashes.ToCharArray();
             int lineChars = 0;
-            int sevens = 0;
-            int fives = 0;
-            int ones = 0;
+            int multiplesOfFive = 0;
+            int multiplesOfThree = 0;
+            int multiplesOfTwo = 0;
             foreach (var chars in allchar)
             {
                 lineChars++;
                 int c = Convert.ToInt16(chars);
                 if (c % 2 == 0)
                 {
-                    ones++;
-                    if (ones % 2 == 0)
+                    multiplesOfTwo++;
+                    if (multiplesOfTwo % 2 == 0)
                         output += "▐";
                     else
                         output += "▒";
                 }
                 else if (c % 3 == 0)
                 {
-                    fives++;
-                    if (fives % 3 == 0)
+                    multiplesOfThree++;
+                    if (multiplesOfThree % 3 == 0)
                         output += "▌";
                     else
                         output += "░";
                 }
                 else if (c % 5 == 0)
                 {
-                    sevens *= 2;
-                    if (sevens % 2 == 0)
+                    multiplesOfFive *= 2;
+                    if (multiplesOfFive % 2 == 0)
                         output += "▀";
                     else
                         output += "▓";

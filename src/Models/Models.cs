@@ -103,14 +103,14 @@ namespace passwordOrbit.Models
 
             for (int index = 1; index < (password.Length - 1); index++)
             {
-                value += (int)(TotalRepetations(index) * 0.2);
+                value += (int)(TotalRepetitions(index) * 0.2);
             }
 
 
             return value;
         }
 
-        private int TotalRepetations(int charsInGroup)
+        private int TotalRepetitions(int charsInGroup)
         {
             int reps = 0;
 
@@ -167,17 +167,17 @@ namespace passwordOrbit.Models
             double freq;
 
             //Count chars occurence
-            foreach (char characher in password)
+            foreach (char character in password)
             {
-                if (letters.ContainsKey(characher))
-                    letters[characher] = letters[characher] + 1;
+                if (letters.ContainsKey(character))
+                    letters[character] = letters[character] + 1;
                 else
-                    letters.Add(characher, 1);
+                    letters.Add(character, 1);
             }
 
-            foreach (var characher in letters)
+            foreach (var character in letters)
             {
-                freq = characher.Value / password.Length;
+                freq = character.Value / password.Length;
                 result += freq * logtwo(freq);
             }
 
@@ -230,7 +230,7 @@ namespace passwordOrbit.Models
     {
         public bool RandomBool()
         {
-            return (GetRandomInt(0, 1) == 1) ? true : false;
+            return GetRandomInt(0, 1) == 1;
         }
 
         public byte[] GetRandomBytes(int length, bool withZeros)
@@ -247,7 +247,6 @@ namespace passwordOrbit.Models
 
         public int GetRandomInt(int min = 0, int max = 0)
         {
-            RNGCryptoServiceProvider random = new RNGCryptoServiceProvider();
             uint scale;
             int rand;
 
