@@ -185,7 +185,7 @@ namespace passwordOrbit.Views
                 }
 
             backgroundTalking = new Thread[3];
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < backgroundTalking.Length; i++)
             {
                 backgroundTalking[i] = new Thread(loginController.SayRandomChar);
                 backgroundTalking[i].Start();
