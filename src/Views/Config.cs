@@ -1,9 +1,8 @@
 /*
  * Holds display settings that load once from config.xml into static fields, so every Config
  * instance, however many forms create one, sees the same images, password char and options.
- * LoadFromXML must succeed before ShowPasswordOptions is assigned, because the setter writes
- * through the document that the load caches. The recent-path methods instead reload the file on
- * every call and save it back immediately.
+ * The ShowPasswordOptions setter and the recent-path methods reload the file on every call and
+ * save it back immediately, so each keeps what the others wrote.
  */
 using System;
 using System.Collections.Generic;
@@ -71,6 +70,7 @@ namespace passwordOrbit.Views
             set
             {
                 showPasswordOptions = value;
+                xmlDocument = XDocument.Load(XMLPath);
                 // Throws if settings/showOptions is absent, since Element returns null there;
                 // every assignment rewrites the whole file.
                 xmlDocument.Root.Element("settings").Element("showOptions").SetValue(showPasswordOptions);

@@ -18,6 +18,7 @@ namespace Security.Tests
             using (new TestFolder())
             using (var form = new FormPasswordGenerator())
             {
+                new Config().SetRecentPaths(new[] { "my.key" }, "key");
                 form.Show();
                 var sliders = new[] { "trackBarNumbers", "trackBarSpecials", "trackBarUppers", "trackBarLowers" }
                     .Select(name => TestFolder.Find<TrackBar>(form, name)).ToArray();
@@ -28,6 +29,7 @@ namespace Security.Tests
                 TestFolder.Find<CheckBox>(form, "checkBoxOptions").Checked = true;
                 Assert.True(form.Height > hiddenHeight);
                 Assert.Equal("true", XDocument.Load("config.xml").Root.Element("settings").Element("showOptions").Value);
+                Assert.Equal(new[] { "my.key" }, new Config().GetRecentPaths("key"));
 
                 TestFolder.Find<NumericUpDown>(form, "numericUpDownPassLength").Value = 20;
                 TestFolder.Find<Button>(form, "buttonGenerate").PerformClick();
